@@ -1,0 +1,269 @@
+using Ionic.Zip;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.ServiceModel;
+using System.Xml;
+
+namespace FaturaService
+{
+    [TestClass]
+    public class Fatura
+    {
+        static FaturaYonetimServis faturaYonetim;
+
+        static XmlDocument CustomizationXml(XmlDocument xdoc)
+        {
+            var cbcparties = xdoc.GetElementsByTagName("cac:Party");
+            var cbcpartyidentification = xdoc.GetElementsByTagName("cac:PartyIdentification");
+            var cbcchargeindicator = xdoc.GetElementsByTagName("cbc:ChargeIndicator");
+            var cbcamount = xdoc.GetElementsByTagName("cbc:Amount");
+            var cbctaxsubtotal = xdoc.GetElementsByTagName("cac:TaxSubtotal");
+            var cbcinvoiceline = xdoc.GetElementsByTagName("cac:InvoiceLine");
+
+            XmlNodeList nodelist = cbcparties;
+
+            for (int i = 0; i < 6; i++)
+            {
+                switch (i)
+                {
+                    case 0:
+                        nodelist = cbcparties;
+                        break;
+                    case 1:
+                        nodelist = cbcpartyidentification;
+                        break;
+                    case 2:
+                        nodelist = cbcchargeindicator;
+                        break;
+                    case 3:
+                        nodelist = cbcamount;
+                        break;
+                    case 4:
+                        nodelist = cbctaxsubtotal;
+                        break;
+                    case 5:
+                        nodelist = cbcinvoiceline;
+                        break;
+                }
+
+                foreach (XmlNode node in nodelist)
+                {
+                    node.Attributes.RemoveAll();
+                }
+            }
+
+            return xdoc;
+        }
+
+        static FaturaYonetimServis FaturaYonetim { get => faturaYonetim; set => faturaYonetim = value; }
+
+        static string SaveXmlFile(out string UUID, int id, int invoiceType)
+        {
+            try
+            {
+                string dosyaYolu = @"C:\inetpub\wwwroot\TelleraManagerService\Addition\Web Servis Haberleşmesi\EFaturaKlasor";
+                if (!Directory.Exists(dosyaYolu))
+                    Directory.CreateDirectory(dosyaYolu);
+
+                string commandText = string.Format("exec dbo.sp_Tellera_EFatura_GardaRex {0},{1}",id,invoiceType);
+
+                XmlReader xmlReader = FaturaYonetim.DbService.GetXmlReader(commandText);
+
+                string uuid = "";
+                string fileNamePath;
+                string fileName = id.ToString();
+
+
+                fileNamePath = dosyaYolu + "\\" + fileName + ".xml";
+
+                XmlWriter xmlWriter = XmlWriter.Create(fileNamePath);
+                xmlWriter.WriteNode(xmlReader, true);
+                xmlWriter.Close();
+                xmlReader.Close();
+
+                XmlDocument docTmp = new XmlDocument();
+                docTmp.XmlResolver = null;
+                docTmp.Load(fileNamePath);
+
+
+                uuid = docTmp.GetElementsByTagName("cbc:UUID").Item(0).InnerText;
+                XmlDocument doc = CustomizationXml(docTmp);
+
+                string fileNamePathAfter = fileNamePath.Replace(fileName, uuid);
+
+                File.Move(fileNamePath, fileNamePathAfter);
+
+                UUID = uuid;
+                doc.Save(fileNamePathAfter);
+
+                string fileNamePathSonHali = dosyaYolu + "\\" + uuid + ".zip";
+                using (ZipFile zip = new ZipFile())
+                {
+                    zip.AddFile(fileNamePathAfter, "");
+                    zip.Save(fileNamePathSonHali);
+                }
+
+
+                return fileNamePathSonHali;
+
+
+
+            }
+            catch (Exception ex)
+            {
+                UUID = "";
+                return "";
+            }
+        }
+
+        [TestMethod]
+        public void SaveInvoice1()
+        {
+            FaturaYonetim = new FaturaYonetimServis(".", "MikroDB_V15_EMSSALESTEAM", "sa", "<db-password>", true);
+
+            BriravanEFaturaService.BRIRAVANTransferServiceClient Client = new BriravanEFaturaService.BRIRAVANTransferServiceClient();
+            try
+            {
+                int invoiceId = 10;
+                string UUID = "";
+                string fileNamePathSonHali = SaveXmlFile(out UUID, invoiceId, 0);
+
+                if (fileNamePathSonHali == "")
+                {
+                    throw new Exception("Xml dosyası oluşturulamadı");
+                }
+
+                byte[] bytes = FaturaYonetim.ZipArsiv2Byte(fileNamePathSonHali);
+                string sessionID = "";
+                bool loginAnswer = Client.Login(out sessionID, "<service-username>", "<service-password>");
+
+                BriravanEFaturaService.BRIRAVANTransferDocument nTransferDocument = new BriravanEFaturaService.BRIRAVANTransferDocument();
+
+                string fileName = UUID + ".zip";
+                string MD5Value = FaturaYonetim.Md5ComputeHash(bytes);
+                nTransferDocument.FileName = fileName;
+                nTransferDocument.ZIPBinaryDataArray = bytes;
+                nTransferDocument.FileHash = MD5Value;
+                nTransferDocument.UUID = UUID;
+                nTransferDocument.IsDirectSend = true;
+
+
+
+                BriravanEFaturaService.InvoiceStatus invoiceStatus2 = Client.GetInvoiceStatus(sessionID, "F3E1CBE2-9A31-4525-AB45-7C410FD6EC47");
+                BriravanEFaturaService.InvoiceStatus invoiceStatus = Client.GetInvoiceStatus(sessionID, UUID);                
+            }
+            catch (FaultException<BriravanEFaturaService.ServiceFaultType> e)
+            {
+                int code = e.Detail.Code;
+                string error = e.Detail.Message;
+            }
+        }
+
+        public static Dictionary<string, object> SaveInvoice(List<Dictionary<string, object>> parameters)
+        {
+            Dictionary<string, object> result = new Dictionary<string, object>();
+            List<Dictionary<string, object>> test = new List<Dictionary<string, object>>();
+            try
+            {
+
+
+                string error = "";
+                FaturaYonetim = new FaturaYonetimServis(".", "MikroDB_V15_001", "sa", "<db-password>", true);
+
+                int invoiceId = Convert.ToInt32(parameters[0]["ID"]);
+                int invoiceType = Convert.ToInt32(parameters[1]["InvoiceType"]);
+
+
+                string urlErp = "http://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlEArsiv = "http://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+
+                System.ServiceModel.EndpointAddress addressErp = new System.ServiceModel.EndpointAddress(urlErp);
+                System.ServiceModel.EndpointAddress addressEArsiv = new System.ServiceModel.EndpointAddress(urlEArsiv);
+
+                BriravanEFaturaService.BRIRAVANTransferServiceClient clientErp = new BriravanEFaturaService.BRIRAVANTransferServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.None), addressErp);
+                BriravanEArsivService.BRIRAVANTransferServiceClient clientEArsiv = new BriravanEArsivService.BRIRAVANTransferServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.None), addressEArsiv);
+
+                string UUID = "";
+                string fileNamePathSonHali = SaveXmlFile(out UUID, invoiceId, invoiceType);
+
+                if (fileNamePathSonHali == "")
+                {
+                    throw new Exception("Xml dosyası oluşturulamadı.");
+                }
+
+                byte[] bytes = FaturaYonetim.ZipArsiv2Byte(fileNamePathSonHali);
+                string sessionID = "";
+                bool loginAnswer = clientErp.Login(out sessionID, "<service-username>", "<service-password>");                
+
+                string fileName = UUID + ".zip";
+                string MD5Value = FaturaYonetim.Md5ComputeHash(bytes);
+
+                bool response = false;
+
+                BriravanEFaturaService.BRIRAVANTransferDocument nTransferDocumentErp = new BriravanEFaturaService.BRIRAVANTransferDocument();
+                BriravanEArsivService.BRIRAVANTransferDocument nTransferDocumentArsiv = new BriravanEArsivService.BRIRAVANTransferDocument();
+
+                if (invoiceType == 1)
+                {
+                    nTransferDocumentErp.FileName = fileName;
+                    nTransferDocumentErp.ZIPBinaryDataArray = bytes;
+                    nTransferDocumentErp.FileHash = MD5Value;
+                    nTransferDocumentErp.UUID = UUID;
+                    nTransferDocumentErp.IsDirectSend = true;
+
+                    response = clientErp.SendDocument(sessionID, nTransferDocumentErp);                                      
+                }
+                else
+                {
+                    nTransferDocumentArsiv.FileName = fileName;
+                    nTransferDocumentArsiv.ZIPBinaryDataArray = bytes;
+                    nTransferDocumentArsiv.FileHash = MD5Value;
+                    nTransferDocumentArsiv.UUID = UUID;
+
+                    response = clientEArsiv.SendDocument(sessionID, nTransferDocumentArsiv);
+                }
+
+                int? invoiceStatus = 0;
+
+                if (response)
+                {
+                    BriravanEFaturaService.InvoiceStatus invoiceStatusErp = new BriravanEFaturaService.InvoiceStatus();
+                    BriravanEArsivService.InvoiceStatus invoiceStatusArsiv = new BriravanEArsivService.InvoiceStatus();
+
+                    if (invoiceType == 1)
+                    {
+                        invoiceStatusErp = clientErp.GetInvoiceStatus(sessionID, UUID);
+                        invoiceStatus = invoiceStatusErp.InvoiceStatusCode;
+                    }
+                    else
+                    {
+                        invoiceStatusArsiv = clientEArsiv.GetDocumentStatus(sessionID, UUID);
+                        invoiceStatus = invoiceStatusArsiv.InvoiceStatusCode;
+                    }
+
+                    string updateCommand = string.Format("UPDATE TELLERA_OCTOPOD.dbo.FATURA_HAREKETLERI SET UUID='{0}',InvoiceStatus={1} WHERE UserTableID={2}", UUID.Replace("'", "''"), invoiceStatus, invoiceId);
+                    bool dbResult = FaturaYonetim.DbService.Update(updateCommand);
+                }
+                else
+                {
+                    error = invoiceType == 1 ? "E-Fatura gönderimi başarısız." : "E-Arşiv gönderimi başarısız.";
+                    throw new Exception(error);
+                }
+
+                test.Add(new Dictionary<string, object>() { { "Result", invoiceStatus } });
+                result["List"] = test;
+                result["Error"] = error;
+                clientErp.Close();
+            }
+            catch (FaultException<BriravanEFaturaService.ServiceFaultType> e)
+            {
+                result["Error"] = e.Detail.Code + "-" + e.Detail.Message + "-" + e.Message;
+                return result;
+            }
+
+            return result;
+        }
+    }
+}
