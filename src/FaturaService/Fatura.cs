@@ -176,8 +176,8 @@ namespace FaturaService
                 int invoiceType = Convert.ToInt32(parameters[1]["InvoiceType"]);
 
 
-                string urlErp = "http://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
-                string urlEArsiv = "http://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlErp = System.Configuration.ConfigurationManager.AppSettings["EFaturaServiceUrl"] ?? "http://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlEArsiv = System.Configuration.ConfigurationManager.AppSettings["EArsivServiceUrl"] ?? "http://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
 
                 System.ServiceModel.EndpointAddress addressErp = new System.ServiceModel.EndpointAddress(urlErp);
                 System.ServiceModel.EndpointAddress addressEArsiv = new System.ServiceModel.EndpointAddress(urlEArsiv);

@@ -1,8 +1,6 @@
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 using System.Diagnostics;
-using System.Net.Sockets;
-using System.Threading;
 
 namespace FaturaService.Tests
 {
@@ -13,35 +11,30 @@ namespace FaturaService.Tests
     public class StandIns
     {
         static Process sqlServer;
+        static Process transferService;
 
         [AssemblyInitialize]
         public static void Start(TestContext context)
         {
-            sqlServer = Run("SqlServer.exe schema.sql seed.sql", 1433);
+            sqlServer = Run("SqlServer.exe schema.sql seed.sql");
+            // The user name and password that Fatura logs in with.
+            transferService = Run("TransferService.exe \"<service-username>\" \"<service-password>\"");
         }
 
         [AssemblyCleanup]
         public static void Stop()
         {
             sqlServer.Kill();
+            transferService.Kill();
         }
 
-        static Process Run(string arguments, int port)
+        static Process Run(string arguments)
         {
-            Process process = Process.Start(new ProcessStartInfo("mono", arguments) { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
-            for (int i = 0; i < 300 && !process.HasExited; i++)
-            {
-                try
-                {
-                    new TcpClient("127.0.0.1", port).Close();
-                    return process;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            throw new Exception("mono " + arguments + " did not start listening on port " + port + ".");
+            Process process = Process.Start(new ProcessStartInfo("mono", arguments) { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
+            // Each stand-in writes one line once it listens, and none if it can't start.
+            if (process.StandardOutput.ReadLine() == null)
+                throw new Exception("mono " + arguments + " did not start");
+            return process;
         }
     }
 }
