@@ -104,10 +104,11 @@ namespace SqlServer
             foreach (Match a in Regex.Matches(text, @"N?'(?:[^']|'')*'|[^,\s]+"))
             {
                 string v = a.Value;
+                int quote = v.IndexOf('\'');
                 long integer;
                 double number;
-                if (v.EndsWith("'"))
-                    arguments.Add(v.Substring(v.IndexOf('\'') + 1, v.Length - v.IndexOf('\'') - 2).Replace("''", "'"));
+                if (quote >= 0)
+                    arguments.Add(v.Substring(quote + 1, v.Length - quote - 2).Replace("''", "'"));
                 else if (v.Equals("NULL", StringComparison.OrdinalIgnoreCase))
                     arguments.Add(DBNull.Value);
                 else if (long.TryParse(v, NumberStyles.Integer, CultureInfo.InvariantCulture, out integer))

@@ -46,7 +46,7 @@ namespace FaturaService.Tests
 
         static DataRow Row(string query)
         {
-            return new FaturaYonetimServis(".", "MikroDB_V15_001", "sa", "<db-password>", true).DbService.GetData(query).Rows[0];
+            return StandIns.Servis().DbService.GetData(query).Rows[0];
         }
 
         [TestMethod]

@@ -7,15 +7,10 @@ namespace FaturaService.Tests
     [TestClass]
     public class FaturaYonetimServisTests
     {
-        static FaturaYonetimServis Servis()
-        {
-            return new FaturaYonetimServis(".", "MikroDB_V15_001", "sa", "<db-password>", true);
-        }
-
         [TestMethod]
         public void XmlDocumentCreateAndGetXmlByteGiveTheProceduresInvoice()
         {
-            FaturaYonetimServis servis = Servis();
+            FaturaYonetimServis servis = StandIns.Servis();
 
             string xml = servis.XmlDocumentCreate("10", 1).InnerXml;
 
@@ -26,7 +21,7 @@ namespace FaturaService.Tests
         [TestMethod]
         public void Md5ComputeHashGivesUpperCaseHex()
         {
-            Assert.AreEqual("900150983CD24FB0D6963F7D28E17F72", Servis().Md5ComputeHash(Encoding.ASCII.GetBytes("abc")));
+            Assert.AreEqual("900150983CD24FB0D6963F7D28E17F72", StandIns.Servis().Md5ComputeHash(Encoding.ASCII.GetBytes("abc")));
         }
 
         [TestMethod]
@@ -35,8 +30,8 @@ namespace FaturaService.Tests
             string path = Path.GetTempFileName();
             File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
 
-            CollectionAssert.AreEqual(new byte[] { 1, 2, 3 }, Servis().ZipArsiv2Byte(path));
-            Assert.IsNull(Servis().ZipArsiv2Byte(path + ".missing"));
+            CollectionAssert.AreEqual(new byte[] { 1, 2, 3 }, StandIns.Servis().ZipArsiv2Byte(path));
+            Assert.IsNull(StandIns.Servis().ZipArsiv2Byte(path + ".missing"));
             File.Delete(path);
         }
     }

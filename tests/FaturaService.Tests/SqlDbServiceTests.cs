@@ -17,7 +17,7 @@ namespace FaturaService.Tests
 
         static SqlDbService Db()
         {
-            return new FaturaYonetimServis(".", "MikroDB_V15_001", "sa", "<db-password>", true).DbService;
+            return StandIns.Servis().DbService;
         }
 
         [TestMethod]

@@ -13,6 +13,14 @@ namespace FaturaService.Tests
         static Process sqlServer;
         static Process transferService;
 
+        /// <summary>
+        /// The helpers and their SQL Server connection, made as Fatura.SaveInvoice makes them.
+        /// </summary>
+        public static FaturaYonetimServis Servis()
+        {
+            return new FaturaYonetimServis(".", "MikroDB_V15_001", "sa", "<db-password>", true);
+        }
+
         [AssemblyInitialize]
         public static void Start(TestContext context)
         {
