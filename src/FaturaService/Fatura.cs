@@ -2,6 +2,7 @@ using Ionic.Zip;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.ServiceModel;
 using System.Xml;
@@ -78,10 +79,13 @@ namespace FaturaService
 
                 fileNamePath = dosyaYolu + "\\" + fileName + ".xml";
 
-                XmlWriter xmlWriter = XmlWriter.Create(fileNamePath);
-                xmlWriter.WriteNode(xmlReader, true);
-                xmlWriter.Close();
-                xmlReader.Close();
+                using (xmlReader)
+                using (XmlWriter xmlWriter = XmlWriter.Create(fileNamePath))
+                {
+                    xmlWriter.WriteNode(xmlReader, true);
+                    xmlWriter.Close();
+                    xmlReader.Close();
+                }
 
                 XmlDocument docTmp = new XmlDocument();
                 docTmp.XmlResolver = null;
@@ -93,6 +97,8 @@ namespace FaturaService
 
                 string fileNamePathAfter = fileNamePath.Replace(fileName, uuid);
 
+                if (File.Exists(fileNamePathAfter))
+                    File.Delete(fileNamePathAfter);
                 File.Move(fileNamePath, fileNamePathAfter);
 
                 UUID = uuid;
@@ -121,7 +127,7 @@ namespace FaturaService
         [TestMethod]
         public void SaveInvoice1()
         {
-            FaturaYonetim = new FaturaYonetimServis(".", "MikroDB_V15_EMSSALESTEAM", "sa", "<db-password>", true);
+            FaturaYonetim = new FaturaYonetimServis(".", "MikroDB_V15_EMSSALESTEAM", ConfigurationManager.AppSettings["DbUserName"], ConfigurationManager.AppSettings["DbPassword"], true);
 
             BriravanEFaturaService.BRIRAVANTransferServiceClient Client = new BriravanEFaturaService.BRIRAVANTransferServiceClient();
             try
@@ -137,7 +143,7 @@ namespace FaturaService
 
                 byte[] bytes = FaturaYonetim.ZipArsiv2Byte(fileNamePathSonHali);
                 string sessionID = "";
-                bool loginAnswer = Client.Login(out sessionID, "<service-username>", "<service-password>");
+                bool loginAnswer = Client.Login(out sessionID, ConfigurationManager.AppSettings["ServiceUserName"], ConfigurationManager.AppSettings["ServicePassword"]);
 
                 BriravanEFaturaService.BRIRAVANTransferDocument nTransferDocument = new BriravanEFaturaService.BRIRAVANTransferDocument();
 
@@ -158,6 +164,7 @@ namespace FaturaService
             {
                 int code = e.Detail.Code;
                 string error = e.Detail.Message;
+                Assert.Fail(code + "-" + error);
             }
         }
 
@@ -170,20 +177,20 @@ namespace FaturaService
 
 
                 string error = "";
-                FaturaYonetim = new FaturaYonetimServis(".", "MikroDB_V15_001", "sa", "<db-password>", true);
+                FaturaYonetim = new FaturaYonetimServis(".", "MikroDB_V15_001", ConfigurationManager.AppSettings["DbUserName"], ConfigurationManager.AppSettings["DbPassword"], true);
 
                 int invoiceId = Convert.ToInt32(parameters[0]["ID"]);
                 int invoiceType = Convert.ToInt32(parameters[1]["InvoiceType"]);
 
 
-                string urlErp = System.Configuration.ConfigurationManager.AppSettings["EFaturaServiceUrl"] ?? "http://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
-                string urlEArsiv = System.Configuration.ConfigurationManager.AppSettings["EArsivServiceUrl"] ?? "http://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlErp = System.Configuration.ConfigurationManager.AppSettings["EFaturaServiceUrl"] ?? "https://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlEArsiv = System.Configuration.ConfigurationManager.AppSettings["EArsivServiceUrl"] ?? "https://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
 
                 System.ServiceModel.EndpointAddress addressErp = new System.ServiceModel.EndpointAddress(urlErp);
                 System.ServiceModel.EndpointAddress addressEArsiv = new System.ServiceModel.EndpointAddress(urlEArsiv);
 
-                BriravanEFaturaService.BRIRAVANTransferServiceClient clientErp = new BriravanEFaturaService.BRIRAVANTransferServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.None), addressErp);
-                BriravanEArsivService.BRIRAVANTransferServiceClient clientEArsiv = new BriravanEArsivService.BRIRAVANTransferServiceClient(new BasicHttpBinding(BasicHttpSecurityMode.None), addressEArsiv);
+                BriravanEFaturaService.BRIRAVANTransferServiceClient clientErp = new BriravanEFaturaService.BRIRAVANTransferServiceClient(new BasicHttpBinding(addressErp.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None), addressErp);
+                BriravanEArsivService.BRIRAVANTransferServiceClient clientEArsiv = new BriravanEArsivService.BRIRAVANTransferServiceClient(new BasicHttpBinding(addressEArsiv.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None), addressEArsiv);
 
                 string UUID = "";
                 string fileNamePathSonHali = SaveXmlFile(out UUID, invoiceId, invoiceType);
@@ -195,7 +202,13 @@ namespace FaturaService
 
                 byte[] bytes = FaturaYonetim.ZipArsiv2Byte(fileNamePathSonHali);
                 string sessionID = "";
-                bool loginAnswer = clientErp.Login(out sessionID, "<service-username>", "<service-password>");                
+                string serviceUserName = ConfigurationManager.AppSettings["ServiceUserName"];
+                string servicePassword = ConfigurationManager.AppSettings["ServicePassword"];
+                bool loginAnswer = invoiceType == 1 ? clientErp.Login(out sessionID, serviceUserName, servicePassword) : clientEArsiv.Login(out sessionID, serviceUserName, servicePassword);
+                if (!loginAnswer)
+                {
+                    throw new Exception(invoiceType == 1 ? "E-Fatura girişi başarısız." : "E-Arşiv girişi başarısız.");
+                }
 
                 string fileName = UUID + ".zip";
                 string MD5Value = FaturaYonetim.Md5ComputeHash(bytes);
@@ -256,6 +269,7 @@ namespace FaturaService
                 result["List"] = test;
                 result["Error"] = error;
                 clientErp.Close();
+                clientEArsiv.Close();
             }
             catch (FaultException<BriravanEFaturaService.ServiceFaultType> e)
             {

@@ -2,12 +2,13 @@
 // the real services are on the internet. One process serves both endpoints on 127.0.0.1:8095, under
 // /efatura/ and /earsiv/, in SOAP 1.1 as BasicHttpBinding with the XmlSerializer format sends it, and
 // offers only the operations that FaturaService calls:
-// - Login (e-Fatura): the user name and password that the stub was started with give a new session id.
+// - Login (both): the user name and password that the stub was started with give a new session id.
 // - SendDocument (both): the session must be known, FileHash the upper-case hex MD5 of the zip,
 //   FileName UUID.zip, and the zip must hold an XML invoice whose cbc:UUID is UUID; a UUID already
 //   received is refused. The document is kept with the endpoint's status code (e-Fatura 1, e-Arşiv 2).
 // - GetInvoiceStatus (e-Fatura) and GetDocumentStatus (e-Arşiv): the kept document's status code.
-// Sessions are shared by both endpoints. Every refusal is a SOAP fault with a ServiceFaultType detail.
+// Each endpoint takes only the sessions that it gave. Every refusal is a SOAP fault with a
+// ServiceFaultType detail.
 // Usage: mono TransferService.exe <userName> <password>
 using System;
 using System.Collections.Generic;
@@ -40,6 +41,7 @@ namespace TransferService
         static readonly XNamespace Cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
 
         static string userName, password;
+        // Endpoint and session id of each login, as "endpoint/session".
         static readonly HashSet<string> Sessions = new HashSet<string>();
 
         // Each endpoint's kept documents: UUID -> status code.
@@ -84,7 +86,7 @@ namespace TransferService
         {
             string operation = request.Name.LocalName;
             string statusOperation = endpoint == "efatura" ? "GetInvoiceStatus" : "GetDocumentStatus";
-            if (operation != "SendDocument" && operation != statusOperation && !(operation == "Login" && endpoint == "efatura"))
+            if (operation != "SendDocument" && operation != statusOperation && operation != "Login")
                 throw new Refusal(8, "This replacement of the service does not offer " + operation + ".");
 
             if (operation == "Login")
@@ -92,11 +94,11 @@ namespace TransferService
                 if ((string)request.Element(Tempuri + "userName") != userName || (string)request.Element(Tempuri + "password") != password)
                     throw new Refusal(1, "The user name or the password is wrong.");
                 string session = Guid.NewGuid().ToString();
-                Sessions.Add(session);
+                Sessions.Add(endpoint + "/" + session);
                 return Response(operation, new XElement(Tempuri + "LoginResult", true), new XElement(Tempuri + "sessionId", session));
             }
 
-            if (!Sessions.Contains((string)request.Element(Tempuri + "sessionId") ?? ""))
+            if (!Sessions.Contains(endpoint + "/" + (string)request.Element(Tempuri + "sessionId")))
                 throw new Refusal(2, "The session is not known.");
             Dictionary<string, int> documents = Documents[endpoint];
 

@@ -18,8 +18,8 @@ namespace FaturaService.Tests
         const string Folder = @"C:\inetpub\wwwroot\TelleraManagerService\Addition\Web Servis Haberleşmesi\EFaturaKlasor";
 
         /// <summary>
-        /// SaveXmlFile can't rename an invoice's file onto one left by an earlier send. Under Mono the
-        /// folder is one name in the current directory, and the files stand beside it.
+        /// Each test finds only the invoice files that it made. Under Mono the folder is one name in the
+        /// current directory, and the files stand beside it.
         /// </summary>
         [TestInitialize]
         public void RemoveInvoiceFiles()
@@ -102,7 +102,6 @@ namespace FaturaService.Tests
         public void AnEFaturaFaultComesBackAsCodeMessageAndReason()
         {
             Assert.AreEqual("", Send(50, 1)["Error"]);
-            RemoveInvoiceFiles();
 
             Dictionary<string, object> again = Send(50, 1);
 
@@ -111,9 +110,12 @@ namespace FaturaService.Tests
         }
 
         [TestMethod]
-        public void SaveInvoice1LogsInThroughTheConfiguredEndpointAndReadsStatuses()
+        public void SaveInvoice1LogsInThroughTheConfiguredEndpointAndFailsOnARefusedStatus()
         {
-            new Fatura().SaveInvoice1();
+            // Its first status read asks for a document that this service never received.
+            AssertFailedException e = Assert.ThrowsException<AssertFailedException>(() => new Fatura().SaveInvoice1());
+
+            StringAssert.Contains(e.Message, "7-No document with this UUID was received.");
 
             Assert.IsTrue(File.Exists(Folder + "\\0B5F6F5E-7C1A-4D2B-9E4F-000000000010.zip"));
         }

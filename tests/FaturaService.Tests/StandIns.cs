@@ -25,8 +25,8 @@ namespace FaturaService.Tests
         public static void Start(TestContext context)
         {
             sqlServer = Run("SqlServer.exe schema.sql seed.sql");
-            // The user name and password that Fatura logs in with.
-            transferService = Run("TransferService.exe \"<service-username>\" \"<service-password>\"");
+            // The services' user name and password that App.config gives Fatura.
+            transferService = Run("TransferService.exe test-user test-password");
         }
 
         [AssemblyCleanup]

@@ -7,6 +7,12 @@ namespace FaturaService.BriravanEArsivService {
                 base(binding, remoteAddress) {
         }
         
+        public bool Login(out string sessionId, string userName, string password) {
+            LoginResponse retVal = base.Channel.Login(new LoginRequest(userName, password));
+            sessionId = retVal.sessionId;
+            return retVal.LoginResult;
+        }
+        
         public bool SendDocument(string sessionId, BRIRAVANTransferDocument transferDocument) {
             return base.Channel.SendDocument(sessionId, transferDocument);
         }
