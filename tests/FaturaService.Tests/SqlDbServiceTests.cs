@@ -68,6 +68,19 @@ namespace FaturaService.Tests
             XmlDocument doc = db.GetDataXml(Procedure);
             Assert.AreEqual("0B5F6F5E-7C1A-4D2B-9E4F-000000000010", doc.GetElementsByTagName("cbc:UUID").Item(0).InnerText);
             Assert.IsNull(db.GetDataXml("exec dbo.no_such_procedure 1"));
+            // Several invoices are not one document; the connection stays free for the next command.
+            Assert.IsNull(db.GetDataXml("SELECT InvoiceXml FROM dbo.FATURA_HAREKETLERI WHERE InvoiceXml IS NOT NULL"));
+            Assert.IsNotNull(db.GetDataXml(Procedure));
+        }
+
+        [TestMethod]
+        public void AClosedConnectionIsReopened()
+        {
+            SqlDbService db = Db();
+
+            db.SqlConnection.Close();
+
+            Assert.AreEqual(20, db.LoadScalarValue<int>("SELECT UserTableID FROM dbo.FATURA_HAREKETLERI WHERE UserTableID = 20"));
         }
 
         [TestMethod]

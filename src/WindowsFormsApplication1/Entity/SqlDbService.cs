@@ -33,7 +33,7 @@ namespace WindowsFormsApplication1.Entity
             SqlConnection = new System.Data.SqlClient.SqlConnection(connectStr.ConnectionString);
 
             // open the connection
-            SqlConnection.Open();
+            _sqlConnection.Open();
         }
 
         /// <summary>
@@ -41,11 +41,12 @@ namespace WindowsFormsApplication1.Entity
         /// </summary>
         private void CheckConnectionState()
         {
-            // Only a Broken connection is reopened; a Closed one is returned as is.
-            if (_sqlConnection.State == ConnectionState.Broken)
+            // A Broken or Closed connection is closed and opened again.
+            if (_sqlConnection.State == ConnectionState.Broken || _sqlConnection.State == ConnectionState.Closed)
             {
                 try
                 {
+                    _sqlConnection.Close();
                     _sqlConnection.Open();
                 }
                 catch (Exception dbEx)
@@ -77,6 +78,7 @@ namespace WindowsFormsApplication1.Entity
         /// </summary>
         public XmlDocument GetDataXml(string query)
         {
+            XmlReader xmlReader = null;
             try
             {
                 SqlCommand cmd = this.SqlConnection.CreateCommand();
@@ -84,7 +86,7 @@ namespace WindowsFormsApplication1.Entity
                 // _sqlConnection is the same object the property returned, so this reassignment
                 // changes nothing.
                 cmd.Connection = _sqlConnection;
-                XmlReader xmlReader = cmd.ExecuteXmlReader();
+                xmlReader = cmd.ExecuteXmlReader();
                 XmlDocument xml = new XmlDocument();
                 xml.Load(xmlReader);
                 xmlReader.Close();
@@ -92,6 +94,8 @@ namespace WindowsFormsApplication1.Entity
             }
             catch (Exception)
             {
+                if (xmlReader != null)
+                    xmlReader.Close();
                 return null;
             }
         }
@@ -182,7 +186,7 @@ namespace WindowsFormsApplication1.Entity
         }
 
         /// <summary>
-        /// Uses the field directly, skipping the Broken-state check the property does.
+        /// Uses the field directly, skipping the state check the property does.
         /// </summary>
         public DataTable GetData(string query)
         {

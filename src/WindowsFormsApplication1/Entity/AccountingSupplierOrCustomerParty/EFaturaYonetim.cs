@@ -19,9 +19,7 @@ namespace WindowsFormsApplication1.Entity.AccountingSupplierOrCustomerParty
             List<InvoiceLine> invoiceLines = new List<InvoiceLine>();
             InvoiceLine ln = new InvoiceLine();
             ln.ID = 10;
-            // The first argument becomes the unitCode attribute; here it is the literal text
-            // "unitCode".
-            ln.AddInvoicedQuantity("unitCode", 10);
+            ln.AddInvoicedQuantity("NIU", 10);
             ln.AddLineExtensionAmount("USD", 1000);
             ln.AddPrice("TRY", 10);
             // Replaces the price amount set by AddPrice on the line above with the same values.
