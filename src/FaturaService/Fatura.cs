@@ -117,7 +117,7 @@ namespace FaturaService
 
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 UUID = "";
                 return "";
@@ -183,8 +183,8 @@ namespace FaturaService
                 int invoiceType = Convert.ToInt32(parameters[1]["InvoiceType"]);
 
 
-                string urlErp = System.Configuration.ConfigurationManager.AppSettings["EFaturaServiceUrl"] ?? "https://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
-                string urlEArsiv = System.Configuration.ConfigurationManager.AppSettings["EArsivServiceUrl"] ?? "https://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlErp = ConfigurationManager.AppSettings["EFaturaServiceUrl"] ?? "https://erpservicetest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
+                string urlEArsiv = ConfigurationManager.AppSettings["EArsivServiceUrl"] ?? "https://earsivservistest.nesbilgi.com.tr/BRIRAVANTransferService.svc";
 
                 System.ServiceModel.EndpointAddress addressErp = new System.ServiceModel.EndpointAddress(urlErp);
                 System.ServiceModel.EndpointAddress addressEArsiv = new System.ServiceModel.EndpointAddress(urlEArsiv);
@@ -242,22 +242,17 @@ namespace FaturaService
 
                 if (response)
                 {
-                    BriravanEFaturaService.InvoiceStatus invoiceStatusErp = new BriravanEFaturaService.InvoiceStatus();
-                    BriravanEArsivService.InvoiceStatus invoiceStatusArsiv = new BriravanEArsivService.InvoiceStatus();
-
                     if (invoiceType == 1)
                     {
-                        invoiceStatusErp = clientErp.GetInvoiceStatus(sessionID, UUID);
-                        invoiceStatus = invoiceStatusErp.InvoiceStatusCode;
+                        invoiceStatus = clientErp.GetInvoiceStatus(sessionID, UUID).InvoiceStatusCode;
                     }
                     else
                     {
-                        invoiceStatusArsiv = clientEArsiv.GetDocumentStatus(sessionID, UUID);
-                        invoiceStatus = invoiceStatusArsiv.InvoiceStatusCode;
+                        invoiceStatus = clientEArsiv.GetDocumentStatus(sessionID, UUID).InvoiceStatusCode;
                     }
 
                     string updateCommand = string.Format("UPDATE TELLERA_OCTOPOD.dbo.FATURA_HAREKETLERI SET UUID='{0}',InvoiceStatus={1} WHERE UserTableID={2}", UUID.Replace("'", "''"), invoiceStatus, invoiceId);
-                    bool dbResult = FaturaYonetim.DbService.Update(updateCommand);
+                    FaturaYonetim.DbService.Update(updateCommand);
                 }
                 else
                 {

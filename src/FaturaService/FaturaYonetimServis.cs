@@ -23,10 +23,9 @@ namespace FaturaService
             try
             {
                 string CommandText = string.Format("exec dbo.sp_Tellera_EFatura_GardaRex '{0}', {1}", (EvrakSeri ?? "").Replace("'", "''"), EvrakSira);
-                XmlDocument xmlDo = DbService.GetDataXml(CommandText);
-                return xmlDo;
+                return DbService.GetDataXml(CommandText);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -37,11 +36,9 @@ namespace FaturaService
             try
             {                
                 XmlDocument XmlAsDoc = XmlDocumentCreate(EvrakSeri, EvrakSira);
-                byte[] xmlBytes = ConvertXmlByte(XmlAsDoc);
-
-                return xmlBytes;
+                return ConvertXmlByte(XmlAsDoc);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }
@@ -50,8 +47,7 @@ namespace FaturaService
 
         public byte[] ConvertXmlByte(XmlDocument doc)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(doc.InnerXml);
-            return bytes;
+            return Encoding.UTF8.GetBytes(doc.InnerXml);
         }
 
         public byte[] ZipArsiv2Byte(string fileName)
@@ -65,7 +61,7 @@ namespace FaturaService
                 fs.Dispose();
                 return ms.ToArray();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return null;
             }

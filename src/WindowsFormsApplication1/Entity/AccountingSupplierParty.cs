@@ -21,9 +21,8 @@ namespace WindowsFormsApplication1.Entity
         /// </summary>
         public Party AddParty() 
         {
-            Party e = new Party();
-            Party = e;
-            return e;
+            Party = new Party();
+            return Party;
         }
     }
 }

@@ -165,7 +165,7 @@ namespace WindowsFormsApplication1.Entity
             SqlCommand cmd = this.SqlConnection.CreateCommand();
             cmd.CommandText = query;
             cmd.Connection = _sqlConnection;
-            object objResult = cmd.ExecuteScalar();
+            cmd.ExecuteScalar();
             return true;
         }
 
@@ -191,11 +191,10 @@ namespace WindowsFormsApplication1.Entity
         public DataTable GetData(string query)
         {
 
-            string Query = query;
             DataTable objDT = new DataTable();
             // Every returned table is named "Hareket" whatever the query.
             objDT.TableName = "Hareket";
-            SqlDataAdapter objDA = new SqlDataAdapter(Query, _sqlConnection);
+            SqlDataAdapter objDA = new SqlDataAdapter(query, _sqlConnection);
             objDA.Fill(objDT);
             return objDT;
         }

@@ -131,9 +131,7 @@ namespace WindowsFormsApplication1.Entity.AccountingSupplierOrCustomerParty
             {
                 _XmlSerializer.Serialize(writer, _Invoice);
             }
-            string _StringForSerializedInvoice = _XmlDocument.OuterXml;
-
-            return _StringForSerializedInvoice;
+            return _XmlDocument.OuterXml;
 
         }
     }
