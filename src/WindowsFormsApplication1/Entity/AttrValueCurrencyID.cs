@@ -3,8 +3,7 @@ using System.Xml.Serialization;
 namespace WindowsFormsApplication1.Entity
 {
     /// <summary>
-    /// Generic currency-tagged amount; the value property is named TaxAmount even where it carries
-    /// other amounts.
+    /// Generic currency-tagged amount: currency as an attribute, value as text.
     /// </summary>
     public class AttrValueCurrencyID
     {
@@ -19,7 +18,7 @@ namespace WindowsFormsApplication1.Entity
         }
 
         [XmlText]
-        public double TaxAmount
+        public double Value
         {
             set { _Value = value; }
             get { return _Value; }

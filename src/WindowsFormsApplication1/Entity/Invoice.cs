@@ -113,11 +113,11 @@ namespace WindowsFormsApplication1.Entity
         /// </summary>
         public InvoiceLine AddInvoiceLine()
         {
-            InvoiceLine InvoiceLineType = new InvoiceLine();
+            InvoiceLine invoiceLine = new InvoiceLine();
             if (InvoiceLines == null)
                 InvoiceLines = new List<InvoiceLine>();
-            InvoiceLines.Add(InvoiceLineType);
-            return InvoiceLineType;
+            InvoiceLines.Add(invoiceLine);
+            return invoiceLine;
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace WindowsFormsApplication1.Entity
     public class InvoiceLine
     {
         int _ID;
-        InvoicedQuantity _InvoiceQuantity;
+        InvoicedQuantity _InvoicedQuantity;
         LineExtensionAmount _LineExtensionAmount;
         TaxTotal _TaxTotal;
         Item _Item;
@@ -21,8 +21,8 @@ namespace WindowsFormsApplication1.Entity
         }
         public InvoicedQuantity InvoicedQuantity
         {
-            set { _InvoiceQuantity = value; }
-            get { return _InvoiceQuantity; }
+            set { _InvoicedQuantity = value; }
+            get { return _InvoicedQuantity; }
         }
         public LineExtensionAmount LineExtensionAmount
         { 
@@ -53,14 +53,13 @@ namespace WindowsFormsApplication1.Entity
         }
 
         /// <summary>
-        /// Reuses the currency-tagged amount shape: the amount goes into the property named
-        /// TaxAmount.
+        /// Reuses the currency-tagged amount shape: the amount becomes the element's text.
         /// </summary>
         public void AddLineExtensionAmount(string attr, double value)
         {
             this.LineExtensionAmount = new LineExtensionAmount();
             this.LineExtensionAmount.CurrencyID = attr;
-            this.LineExtensionAmount.TaxAmount = value;
+            this.LineExtensionAmount.Value = value;
         }
 
         public TaxTotal AddTaxTotal()

@@ -78,42 +78,42 @@ namespace WindowsFormsApplication1.Entity
         public void AddLineExtensionAmount(string attr, double value)
         {
             this.LineExtensionAmount = new LineExtensionAmount();
-            this.LineExtensionAmount.TaxAmount = value;
+            this.LineExtensionAmount.Value = value;
             this.LineExtensionAmount.CurrencyID = attr;
         }
 
         public void AddTaxExclusiveAmount(string attr, double value)
         {
             this.TaxExclusiveAmount = new TaxExclusiveAmount();
-            this.TaxExclusiveAmount.TaxAmount = value;
+            this.TaxExclusiveAmount.Value = value;
             this.TaxExclusiveAmount.CurrencyID = attr;
         }
 
         public void AddTaxInclusiveAmount(string attr, double value)
         {
             this.TaxInclusiveAmount = new TaxInclusiveAmount();
-            this.TaxInclusiveAmount.TaxAmount = value;
+            this.TaxInclusiveAmount.Value = value;
             this.TaxInclusiveAmount.CurrencyID = attr;
         }
 
         public void AddAllowanceTotalAmount(string attr, double value)
         {
             this.AllowanceTotalAmount = new AllowanceTotalAmount();
-            this.AllowanceTotalAmount.TaxAmount = value;
+            this.AllowanceTotalAmount.Value = value;
             this.AllowanceTotalAmount.CurrencyID = attr;
         }
 
         public void AddChargeTotalAmount(string attr, double value)
         {
             this.ChargeTotalAmount = new ChargeTotalAmount();
-            this.ChargeTotalAmount.TaxAmount = value;
+            this.ChargeTotalAmount.Value = value;
             this.ChargeTotalAmount.CurrencyID = attr;
         }
 
         public void AddPayableAmount(string attr, double value)
         {
             this.PayableAmount = new PayableAmount();
-            this.PayableAmount.TaxAmount = value;
+            this.PayableAmount.Value = value;
             this.PayableAmount.CurrencyID = attr;
         }
 

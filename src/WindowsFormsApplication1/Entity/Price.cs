@@ -19,7 +19,7 @@ namespace WindowsFormsApplication1.Entity
         {
             this.PriceAmount = new PriceAmount();
             this.PriceAmount.CurrencyID = attr;
-            this.PriceAmount.TaxAmount = priceAmount;
+            this.PriceAmount.Value = priceAmount;
         }
 
 

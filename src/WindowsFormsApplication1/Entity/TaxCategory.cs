@@ -16,7 +16,7 @@ namespace WindowsFormsApplication1.Entity
                 _TaxScheme = value;
             }
         }
-        public void AddTaxSchema(string name, string TaxTypeCode)
+        public void AddTaxScheme(string name, string TaxTypeCode)
         {
             this.TaxScheme = new TaxScheme();
             this.TaxScheme.Name = name;

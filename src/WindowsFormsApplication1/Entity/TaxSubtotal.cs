@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1.Entity
         public void AddTaxCategory(string name, string TaxTypeCode)
         {
             this.TaxCategory = new TaxCategory();
-            this.TaxCategory.AddTaxSchema(name, TaxTypeCode);
+            this.TaxCategory.AddTaxScheme(name, TaxTypeCode);
         }
 
     }
