@@ -16,24 +16,24 @@ namespace FaturaService
 
         static XmlDocument CustomizationXml(XmlDocument xdoc)
         {
-            var cbcparties = xdoc.GetElementsByTagName("cac:Party");
-            var cbcpartyidentification = xdoc.GetElementsByTagName("cac:PartyIdentification");
+            var cacparties = xdoc.GetElementsByTagName("cac:Party");
+            var cacpartyidentification = xdoc.GetElementsByTagName("cac:PartyIdentification");
             var cbcchargeindicator = xdoc.GetElementsByTagName("cbc:ChargeIndicator");
             var cbcamount = xdoc.GetElementsByTagName("cbc:Amount");
-            var cbctaxsubtotal = xdoc.GetElementsByTagName("cac:TaxSubtotal");
-            var cbcinvoiceline = xdoc.GetElementsByTagName("cac:InvoiceLine");
+            var cactaxsubtotal = xdoc.GetElementsByTagName("cac:TaxSubtotal");
+            var cacinvoiceline = xdoc.GetElementsByTagName("cac:InvoiceLine");
 
-            XmlNodeList nodelist = cbcparties;
+            XmlNodeList nodelist = cacparties;
 
             for (int i = 0; i < 6; i++)
             {
                 switch (i)
                 {
                     case 0:
-                        nodelist = cbcparties;
+                        nodelist = cacparties;
                         break;
                     case 1:
-                        nodelist = cbcpartyidentification;
+                        nodelist = cacpartyidentification;
                         break;
                     case 2:
                         nodelist = cbcchargeindicator;
@@ -42,10 +42,10 @@ namespace FaturaService
                         nodelist = cbcamount;
                         break;
                     case 4:
-                        nodelist = cbctaxsubtotal;
+                        nodelist = cactaxsubtotal;
                         break;
                     case 5:
-                        nodelist = cbcinvoiceline;
+                        nodelist = cacinvoiceline;
                         break;
                 }
 
@@ -171,7 +171,7 @@ namespace FaturaService
         public static Dictionary<string, object> SaveInvoice(List<Dictionary<string, object>> parameters)
         {
             Dictionary<string, object> result = new Dictionary<string, object>();
-            List<Dictionary<string, object>> test = new List<Dictionary<string, object>>();
+            List<Dictionary<string, object>> resultList = new List<Dictionary<string, object>>();
             try
             {
 
@@ -260,8 +260,8 @@ namespace FaturaService
                     throw new Exception(error);
                 }
 
-                test.Add(new Dictionary<string, object>() { { "Result", invoiceStatus } });
-                result["List"] = test;
+                resultList.Add(new Dictionary<string, object>() { { "Result", invoiceStatus } });
+                result["List"] = resultList;
                 result["Error"] = error;
                 clientErp.Close();
                 clientEArsiv.Close();
