@@ -83,8 +83,6 @@ namespace FaturaService
                 using (XmlWriter xmlWriter = XmlWriter.Create(fileNamePath))
                 {
                     xmlWriter.WriteNode(xmlReader, true);
-                    xmlWriter.Close();
-                    xmlReader.Close();
                 }
 
                 XmlDocument docTmp = new XmlDocument();
