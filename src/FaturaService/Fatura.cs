@@ -60,6 +60,14 @@ namespace FaturaService
 
         static FaturaYonetimServis FaturaYonetim { get => faturaYonetim; set => faturaYonetim = value; }
 
+        /// <summary>
+        /// An https address is sent with transport security, any other without.
+        /// </summary>
+        static BasicHttpBinding Binding(EndpointAddress address)
+        {
+            return new BasicHttpBinding(address.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
+        }
+
         static string SaveXmlFile(out string UUID, int id, int invoiceType)
         {
             try
@@ -187,8 +195,8 @@ namespace FaturaService
                 System.ServiceModel.EndpointAddress addressErp = new System.ServiceModel.EndpointAddress(urlErp);
                 System.ServiceModel.EndpointAddress addressEArsiv = new System.ServiceModel.EndpointAddress(urlEArsiv);
 
-                BriravanEFaturaService.BRIRAVANTransferServiceClient clientErp = new BriravanEFaturaService.BRIRAVANTransferServiceClient(new BasicHttpBinding(addressErp.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None), addressErp);
-                BriravanEArsivService.BRIRAVANTransferServiceClient clientEArsiv = new BriravanEArsivService.BRIRAVANTransferServiceClient(new BasicHttpBinding(addressEArsiv.Uri.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None), addressEArsiv);
+                BriravanEFaturaService.BRIRAVANTransferServiceClient clientErp = new BriravanEFaturaService.BRIRAVANTransferServiceClient(Binding(addressErp), addressErp);
+                BriravanEArsivService.BRIRAVANTransferServiceClient clientEArsiv = new BriravanEArsivService.BRIRAVANTransferServiceClient(Binding(addressEArsiv), addressEArsiv);
 
                 string UUID = "";
                 string fileNamePathSonHali = SaveXmlFile(out UUID, invoiceId, invoiceType);
